@@ -28,7 +28,7 @@ namespace HMUI {
 					bool num = interactable;
 					_interactable = value;
 					if (num != interactable) {
-						this.interactableChangeEvent?.Invoke(this, interactable);
+						interactableChangeEvent?.Invoke(this, interactable);
 					}
 				}
 			}
@@ -38,16 +38,16 @@ namespace HMUI {
 			bool num = interactable;
 			_groupsAllowInteraction = ParentGroupAllowsInteraction();
 			if (interactable != num) {
-				this.interactableChangeEvent?.Invoke(this, interactable);
+				interactableChangeEvent?.Invoke(this, interactable);
 			}
 		}
 
 		private bool ParentGroupAllowsInteraction() {
-			for (Transform val = ((Component)this).transform; val != null; val = val.parent) {
-				((Component)val).GetComponents<CanvasGroup>(_canvasGroupCache);
+			for (Transform val = transform; val != null; val = val.parent) {
+				val.GetComponents<CanvasGroup>(_canvasGroupCache);
 				for (int i = 0; i < _canvasGroupCache.Count; i++) {
 					CanvasGroup val2 = _canvasGroupCache[i];
-					if (((Behaviour)val2).enabled && !val2.interactable) {
+					if (val2.enabled && !val2.interactable) {
 						return false;
 					}
 					if (val2.ignoreParentGroups) {
