@@ -25,9 +25,9 @@ namespace HMUI {
 			}
 			set {
 				if (_interactable != value) {
-					bool num = interactable;
+					bool wasInteractable = interactable;
 					_interactable = value;
-					if (num != interactable) {
+					if (wasInteractable != interactable) {
 						interactableChangeEvent?.Invoke(this, interactable);
 					}
 				}
@@ -35,22 +35,22 @@ namespace HMUI {
 		}
 
 		protected override void OnCanvasGroupChanged() {
-			bool num = interactable;
+			bool wasInteractable = interactable;
 			_groupsAllowInteraction = ParentGroupAllowsInteraction();
-			if (interactable != num) {
+			if (interactable != wasInteractable) {
 				interactableChangeEvent?.Invoke(this, interactable);
 			}
 		}
 
 		private bool ParentGroupAllowsInteraction() {
-			for (Transform val = transform; val != null; val = val.parent) {
-				val.GetComponents<CanvasGroup>(_canvasGroupCache);
+			for (Transform node = transform; node != null; node = node.parent) {
+				node.GetComponents<CanvasGroup>(_canvasGroupCache);
 				for (int i = 0; i < _canvasGroupCache.Count; i++) {
-					CanvasGroup val2 = _canvasGroupCache[i];
-					if (val2.enabled && !val2.interactable) {
+					CanvasGroup group = _canvasGroupCache[i];
+					if (group.enabled && !group.interactable) {
 						return false;
 					}
-					if (val2.ignoreParentGroups) {
+					if (group.ignoreParentGroups) {
 						return true;
 					}
 				}
